@@ -23,6 +23,8 @@ namespace DllExif
 			Controls.AddRange(new Control[]{new Label{Location = new Point(12,15),AutoSize = true,Text = "取込元"},TB_取込元,B_取込元参照,new Label{Location = new Point(12,45),AutoSize = true,Text = "保存先"},TB_保存先,B_保存先参照,B_実行,B_閉じる});
 			CancelButton = B_閉じる;
 			ClientSize = new Size(448,111);
+			AutoScaleDimensions = new SizeF(6F,12F);
+			AutoScaleMode = AutoScaleMode.Font;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;

@@ -27,6 +27,8 @@ namespace DllExif
 			AcceptButton = B_OK;
 			CancelButton = B_Cancel;
 			ClientSize = new Size(384,165);
+			AutoScaleDimensions = new SizeF(6F,12F);
+			AutoScaleMode = AutoScaleMode.Font;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;

@@ -12,6 +12,7 @@ namespace DllExif
 
 		private string FileName;
 		private CExif Exif;
+		private string Org撮影日時;
 
 		public CExif編集Dlg(string _FileName)
 		{
@@ -21,7 +22,7 @@ namespace DllExif
 			Exif = new CExif(FileName);
 			L_File.Text = Path.GetFileName(FileName)+(Exif.bExif ? "" : "  (Exif情報がありません)");
 			B_OK.Enabled = Exif.bExif;
-			TB_撮影日時.Text = Exif.Get撮影日時()?.ToString(Format,CultureInfo.InvariantCulture) ?? "";
+			TB_撮影日時.Text = Org撮影日時 = Exif.Get撮影日時()?.ToString(Format,CultureInfo.InvariantCulture) ?? "";
 			CB_カメラ名.Items.AddRange(CCameraNameBackup.Names.ToArray());
 			CB_カメラ名.Text = Exif.GetText(CExif.機種);
 
@@ -55,7 +56,6 @@ namespace DllExif
 			{
 				return "撮影日時が正しくありません。("+Format+")";
 			}
-			string Org = Exif.Get撮影日時()?.ToString(Format,CultureInfo.InvariantCulture) ?? "";
 			if (Exif.Set撮影日時(Date)==false) return "このファイルには撮影日時を書き込めません。";
 			if (CB_カメラ名.Text!=Exif.GetText(CExif.機種) && Exif.SetText(CExif.機種,CB_カメラ名.Text)==false)
 			{
@@ -63,7 +63,7 @@ namespace DllExif
 			}
 
 			Exif.Save();
-			CTimeStampBackupData.Add(FileName,Org);
+			CTimeStampBackupData.Add(FileName,Org撮影日時);
 			CCameraNameBackup.Add(CB_カメラ名.Text);
 			return null;
 		}

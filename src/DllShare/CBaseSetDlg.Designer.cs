@@ -19,6 +19,8 @@ namespace DllShare
 			AcceptButton = B_OK;
 			CancelButton = B_Cancel;
 			ClientSize = new Size(284,83);
+			AutoScaleDimensions = new SizeF(6F,12F);
+			AutoScaleMode = AutoScaleMode.Font;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;

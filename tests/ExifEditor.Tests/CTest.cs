@@ -139,7 +139,10 @@ namespace ExifEditor.Tests
 				Assert.Equal("2023:10:04 12:34:56",new CExif(FileName).GetText(CExif.撮影日時));
 
 				TB.Text = "2024/01/02 03:04:05";
-				Dlg.Controls.OfType<ComboBox>().Single().Text = Name;
+				ComboBox CB = Dlg.Controls.OfType<ComboBox>().Single();
+				CB.Text = "TestCam2";
+				Assert.NotNull(Dlg.Write());
+				CB.Text = Name;
 				Assert.Null(Dlg.Write());
 			}
 			Assert.Equal(Name,new CExif(FileName).GetText(CExif.機種));
