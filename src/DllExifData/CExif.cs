@@ -11,6 +11,7 @@ namespace DllExifData
 	{
 		public const int 撮影日時 = 0x9003;
 		public const int 機種 = 0x0110;
+		private const string Format = "yyyy:MM:dd HH:mm:ss";
 
 		private string FileName;
 		private byte[] Data;
@@ -84,7 +85,7 @@ namespace DllExifData
 
 		public DateTime? Get撮影日時()
 		{
-			if (DateTime.TryParseExact(GetText(撮影日時),"yyyy:MM:dd HH:mm:ss",CultureInfo.InvariantCulture,DateTimeStyles.None,out DateTime Date)) return Date;
+			if (DateTime.TryParseExact(GetText(撮影日時),Format,CultureInfo.InvariantCulture,DateTimeStyles.None,out DateTime Date)) return Date;
 			return null;
 		}
 
@@ -101,7 +102,7 @@ namespace DllExifData
 
 		public bool Set撮影日時(DateTime Date)
 		{
-			string Text = Date.ToString("yyyy:MM:dd HH:mm:ss",CultureInfo.InvariantCulture);
+			string Text = Date.ToString(Format,CultureInfo.InvariantCulture);
 			if (SetText(撮影日時,Text)==false) return false;
 
 			SetText(0x0132,Text);
